@@ -84,6 +84,7 @@ public class IapController : ZSingleton<IapController>
 	{
 
 		yield return new WaitForEndOfFrame();
+		m_isBottleCollectionBought = false;
 		ZSingleton<ZIAPMgr>.Instance.InitInAppPurchase(_getId);
 		// Waits with no timeout, so if the flag is never raised this coroutine stays suspended
 		// until the object is disabled.
@@ -108,9 +109,6 @@ public class IapController : ZSingleton<IapController>
 		
 
 		refreshBottleIapButtons();
-		// The flag is cleared only on success; after a cancelled transaction it stays true, so the
-		// next purchase's WaitUntil passes at once.
-		m_isBottleCollectionBought = false;
 
 	}
 

@@ -456,8 +456,13 @@ namespace UnityEngine
 			foreach (Rigidbody2D _body in Object.FindObjectsOfType<Rigidbody2D>())
 				_body.Simulate(Time.deltaTime);
 			MonoBehaviour[] _behaviours = Object.FindObjectsOfType<MonoBehaviour>();
-			foreach (MonoBehaviour _behaviour in _behaviours.Where(b => !b.m_started))
-				Send(_behaviour, "Start", b => b.m_started = true);
+			foreach (MonoBehaviour _behaviour in _behaviours.Where(b => !b.m_started && b.gameObject.activeInHierarchy))
+			{
+
+				_behaviour.m_started = true;
+				Send(_behaviour, "Start");
+
+			}
 			foreach (MonoBehaviour _behaviour in _behaviours)
 				Send(_behaviour, "Update");
 			LeanTween.Update();
@@ -514,7 +519,13 @@ namespace UnityEngine
 		internal static void SendEnable(MonoBehaviour _behaviour)
 		{
 
-			Send(_behaviour, "Awake", b => b.m_awoken = true, b => !b.m_awoken);
+			if (!_behaviour.m_awoken && _behaviour.gameObject.activeInHierarchy)
+			{
+
+				_behaviour.m_awoken = true;
+				Send(_behaviour, "Awake");
+
+			}
 			Send(_behaviour, "OnEnable");
 
 		}
@@ -533,12 +544,11 @@ namespace UnityEngine
 
 		}
 
-		static void Send(MonoBehaviour _behaviour, string _message, Action<MonoBehaviour> _before = null, Func<MonoBehaviour, bool> _when = null)
+		static void Send(MonoBehaviour _behaviour, string _message)
 		{
 
-			if (!_behaviour.gameObject.activeInHierarchy || (_when != null && !_when(_behaviour)))
+			if (!_behaviour.gameObject.activeInHierarchy)
 				return;
-			_before?.Invoke(_behaviour);
 			MethodInfo _method = FindMethod(_behaviour.GetType(), _message);
 			if (_method != null)
 				Guard(() => _method.Invoke(_behaviour, null), null);

@@ -51,7 +51,7 @@ public class ModeIconAnimObj : MonoBehaviour
 		m_frames = _getFrames;
 		// Shows the middle frame as a static preview; integer division means 5 frames give index
 		// 2. Empty arrays would throw here.
-		m_ImageComponent.sprite = _getFrames[Mathf.RoundToInt(_getFrames.Length / 2)];
+		m_ImageComponent.sprite = _getFrames[_getFrames.Length / 2];
 
     }
 

@@ -41,12 +41,12 @@ public class ModeSelectController : MonoBehaviour
 
 		//init and determine which mode should be shown as center as initial
 		int modesCount = m_ModeButtons.Length;
-		int windowRows = Mathf.RoundToInt(modesCount / 2);
+		int windowRows = modesCount / 2;
 		// Integer division: with 6 modes and current mode 1, windowRows is 3 and modeRows is
 		// (6-1+1)/2 = 3, giving position 1 (the top).
-		int modeRows = Mathf.RoundToInt(((modesCount - GameScene.instance.GetCurrentMode()) + 1) / 2);
+		int modeRows = (modesCount - GameScene.instance.GetCurrentMode() + 1) / 2;
 
-		float normalizedScrollPos = (float)(modeRows / (float)windowRows);
+		float normalizedScrollPos = modeRows / (float)windowRows;
 
 		// Pulls the position down by up to 0.15, less the nearer it is to the top, then keeps it
 		// in 0..1.

@@ -90,7 +90,7 @@ public class SettingToggle : MonoBehaviour
 			yield return new WaitForEndOfFrame();
 			_currentTime = Mathf.MoveTowards(_currentTime, 1f, Time.deltaTime * 4.5f);
 			m_ToggleSwitcherRect.anchoredPosition = new Vector2(Mathf.Lerp(m_ToggleSwitcherRect.anchoredPosition.x,
-				setXPosition, _currentTime / 1f), m_ToggleSwitcherRect.anchoredPosition.y);
+				setXPosition, _currentTime), m_ToggleSwitcherRect.anchoredPosition.y);
 
 		}
 

@@ -44,8 +44,8 @@ public class ZUnlockManager : ZSingleton<ZUnlockManager>
 
     public void CloseButton()
     {
-        m_rootUnlockObject.gameObject.SetActive(false);
-        m_rootUnlock.gameObject.SetActive(false);
+        m_rootUnlockObject.SetActive(false);
+        m_rootUnlock.SetActive(false);
 
         GameScene.instance.ShowShopScreen(true);
         ZAudioMgr.Instance.PlaySFX(m_audioButton);
@@ -59,7 +59,7 @@ public class ZUnlockManager : ZSingleton<ZUnlockManager>
 
         // The fade below leaves the gift at alpha 0, so it is made opaque again here.
         m_objectGift.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
-        m_rootUnlockObject.gameObject.SetActive(true);
+        m_rootUnlockObject.SetActive(true);
 
         LeanTween.alpha(m_objectGift, 0f, 0.75f);
 
@@ -77,7 +77,7 @@ public class ZUnlockManager : ZSingleton<ZUnlockManager>
     {
         m_textPaninda.text = "UNLOCKED!";
         // A loop count of 2 with ping-pong grows the text to 0.7 and returns it once.
-        LeanTween.scale(m_textPaninda.gameObject, new Vector3(.7f, .7f, .7f), .2f).setEase(LeanTweenType.easeInOutCubic).setLoopCount(2).setLoopPingPong(); ;
+        LeanTween.scale(m_textPaninda.gameObject, new Vector3(.7f, .7f, .7f), .2f).setEase(LeanTweenType.easeInOutCubic).setLoopCount(2).setLoopPingPong();
 
 
 
@@ -91,8 +91,8 @@ public class ZUnlockManager : ZSingleton<ZUnlockManager>
 
         // Turning the object off and then on restarts its enable-time behaviour, even when it is
         // already active.
-        m_objectCelebrationParticle.gameObject.SetActive(false);
-        m_objectCelebrationParticle.gameObject.SetActive(true);
+        m_objectCelebrationParticle.SetActive(false);
+        m_objectCelebrationParticle.SetActive(true);
     }
 
     void UnlockBirdAnim3()
@@ -108,14 +108,14 @@ public class ZUnlockManager : ZSingleton<ZUnlockManager>
 
     public void PlayFromUnlock()
     {
-        m_rootUnlockObject.gameObject.SetActive(false);
+        m_rootUnlockObject.SetActive(false);
 
         m_rootUnlock.SetActive(false);
 
-        m_objectCelebrationParticle.gameObject.SetActive(false);
+        m_objectCelebrationParticle.SetActive(false);
 
-        GameScene.instance.m_rootUIScore.gameObject.SetActive(true);
-        GameScene.instance.m_rootMain.gameObject.SetActive(true);
+        GameScene.instance.m_rootUIScore.SetActive(true);
+        GameScene.instance.m_rootMain.SetActive(true);
 
         LeanTween.alpha(m_unlockBackgroundImage, 0f, .2f);
         ZAudioMgr.Instance.PlaySFX(m_audioButton);
@@ -154,7 +154,7 @@ public class ZUnlockManager : ZSingleton<ZUnlockManager>
 
 
         // For example, a price of 250 shows "250 FLIPS".
-        m_textUnlockText.text = string.Empty + p_price + " FLIPS";
+        m_textUnlockText.text = p_price + " FLIPS";
         m_objectUnlockPlayButton.SetActive(false);
 
         m_textPaninda.text = "UNLOCK NOW!";

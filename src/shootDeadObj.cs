@@ -14,12 +14,12 @@ public class shootDeadObj : MonoBehaviour
 	public void catchXScale(float _getScale)
 	{
 
-		Vector3 _getLocalScale = m_MeshTransform.transform.localScale;
+		Vector3 _getLocalScale = m_MeshTransform.localScale;
 		// Keeps the magnitude and takes only the sign of _getScale, so the mesh faces the same
 		// way.
 		_getLocalScale.x = Mathf.Abs(_getLocalScale.x) * (_getScale < 0 ? -1 : 1);
 
-		m_MeshTransform.transform.localScale = _getLocalScale;
+		m_MeshTransform.localScale = _getLocalScale;
 
 	}
 

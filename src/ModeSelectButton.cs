@@ -49,7 +49,7 @@ public class ModeSelectButton : MonoBehaviour
 		m_ModeID = _getID;
 		// The mode name and the Resources folder come from m_gameModes at the same index, so
 		// _getID must be valid there.
-		m_ModeNameTxt.text = FindObjectOfType<GameModesController>().m_gameModes[m_ModeID].m_modeName;
+		m_ModeNameTxt.text = _gameModeController.m_gameModes[m_ModeID].m_modeName;
 
 		m_InnerImg.color = _getModeBtnStruct.m_InnerColor;
 		m_outerImg.color = _getModeBtnStruct.m_OuterColor;

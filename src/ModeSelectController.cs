@@ -161,7 +161,6 @@ public class ModeSelectController : MonoBehaviour
 	public void GenerateModeButtons()
 	{
 
-		GameScene _gameScene = FindObjectOfType<GameScene>();
 		GameModesController _gameModeController = FindObjectOfType<GameModesController>();
 
 		m_ReferenceModeObject.SetActive(false);

@@ -44,11 +44,11 @@ public class NextTrophyPanel : MonoBehaviour
 
 		//determining percentages
 		int _getModeID = GameScene.instance.GetCurrentMode();
-		List<int> m_scoreTrophies = ZSingleton<GameModesController>.Instance.GetCurrentMode.m_trophyScores;
+		List<int> _scoreTrophies = ZSingleton<GameModesController>.Instance.GetCurrentMode.m_trophyScores;
 
 		// Hides the panel when the mode has no trophy scores or every trophy is already won.
-		if (m_scoreTrophies.Count <= 0 || 
-			GameScene.instance.TrophiesCount[_getModeID] > m_scoreTrophies.Count - 1)
+		if (_scoreTrophies.Count <= 0 || 
+			GameScene.instance.TrophiesCount[_getModeID] > _scoreTrophies.Count - 1)
         {
 
 			gameObject.SetActive(false);
@@ -56,7 +56,7 @@ public class NextTrophyPanel : MonoBehaviour
 
 		}
 
-		float _maxTrophyProgress = m_scoreTrophies[GameScene.instance.TrophiesCount[_getModeID]];
+		float _maxTrophyProgress = _scoreTrophies[GameScene.instance.TrophiesCount[_getModeID]];
 		float _currentTrophyProgress = GameScene.instance.GetScore;
 
 		//update UI speciality

@@ -40,7 +40,7 @@ public class SettingToggle : MonoBehaviour
 
 	}
 
-	float setXPosition
+	float targetXPosition
 	{
         // Negative offset when off and positive when on.
         get { return (m_switchedOffset * (m_isOn ? 1 : -1)); }
@@ -62,7 +62,7 @@ public class SettingToggle : MonoBehaviour
         {
 
 
-			m_ToggleSwitcherRect.anchoredPosition = new Vector2(setXPosition, _normalAnchorPos.y);
+			m_ToggleSwitcherRect.anchoredPosition = new Vector2(targetXPosition, _normalAnchorPos.y);
 
 
 		}
@@ -90,7 +90,7 @@ public class SettingToggle : MonoBehaviour
 			yield return new WaitForEndOfFrame();
 			_currentTime = Mathf.MoveTowards(_currentTime, 1f, Time.deltaTime * 4.5f);
 			m_ToggleSwitcherRect.anchoredPosition = new Vector2(Mathf.Lerp(m_ToggleSwitcherRect.anchoredPosition.x,
-				setXPosition, _currentTime), m_ToggleSwitcherRect.anchoredPosition.y);
+				targetXPosition, _currentTime), m_ToggleSwitcherRect.anchoredPosition.y);
 
 		}
 
